@@ -30,8 +30,8 @@ internal sealed class _SmallBasicProgram
             {
                 Microsoft.SmallBasic.Library.TextWindow.Write((Microsoft.SmallBasic.Library.Primitive)"Enter temperature in Fahrenheit, then press enter: ");
                 fahr = Microsoft.SmallBasic.Library.TextWindow.ReadNumber();
-                celsius = (Microsoft.SmallBasic.Library.Primitive)5.0 * (fahr - (Microsoft.SmallBasic.Library.Primitive)32.0) / (Microsoft.SmallBasic.Library.Primitive)9.0;
-                kelvin = celsius + (Microsoft.SmallBasic.Library.Primitive)273.15;
+                celsius = 5.0 * (fahr - 32.0) / 9.0;
+                kelvin = celsius + 273.15;
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"Temperature in Celsius is " + celsius);
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"Temperature in Kelvin is " + kelvin);
             }
@@ -39,8 +39,8 @@ internal sealed class _SmallBasicProgram
             {
                 Microsoft.SmallBasic.Library.TextWindow.Write((Microsoft.SmallBasic.Library.Primitive)"Enter temperature in Celsius, then press enter: ");
                 celsius1 = Microsoft.SmallBasic.Library.TextWindow.ReadNumber();
-                fahr1 = celsius1 * (Microsoft.SmallBasic.Library.Primitive)1.8 + (Microsoft.SmallBasic.Library.Primitive)32.0;
-                kelvin1 = celsius1 + (Microsoft.SmallBasic.Library.Primitive)273.15;
+                fahr1 = celsius1 * 1.8 + 32.0;
+                kelvin1 = celsius1 + 273.15;
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"Temperature in Fahrenheit is " + fahr1);
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"Temperature in Kelvin is " + kelvin1);
             }
@@ -48,8 +48,8 @@ internal sealed class _SmallBasicProgram
             {
                 Microsoft.SmallBasic.Library.TextWindow.Write((Microsoft.SmallBasic.Library.Primitive)"Enter temperature in Kelvin, then press enter: ");
                 kelvin0 = Microsoft.SmallBasic.Library.TextWindow.ReadNumber();
-                celsius0 = kelvin0 - (Microsoft.SmallBasic.Library.Primitive)273.15;
-                fahr0 = celsius0 * (Microsoft.SmallBasic.Library.Primitive)1.8 + (Microsoft.SmallBasic.Library.Primitive)32.0;
+                celsius0 = kelvin0 - 273.15;
+                fahr0 = celsius0 * 1.8 + 32.0;
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"Temperature in Celsius is " + celsius0);
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"Temperature in Fahrenheit is " + fahr0);
             }
